@@ -88,6 +88,7 @@ namespace PinyinModel
                 new_vertex[i].data = new VertexData();
                 (new_vertex[i].data as VertexData).shrinked_id = i;
             }
+            edges.Clear();
             for (int v_i = 0; v_i < vertex_count; v_i++)
             {
                 VertexData v_data = vertex[v_i].data as VertexData;

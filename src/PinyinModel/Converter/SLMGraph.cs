@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using Solution = PinyinModel.PinyinModel.Solution;
 
 namespace PinyinModel
 {
