@@ -41,7 +41,8 @@ namespace PinyinModel
             }
             else
             {
-                bgWorker.RunWorkerAsync();
+                pinyin_string = textBoxPinyin.Text;
+                bgWorker.RunWorkerAsync((int)numSolution.Value);
             }
         }
 
@@ -65,7 +66,6 @@ namespace PinyinModel
         {
             bgWorker_thread = Thread.CurrentThread;
             sentences = null;
-            pinyin_string = textBoxPinyin.Text;
             try
             {
                 pinyin_model.reset();
@@ -77,7 +77,7 @@ namespace PinyinModel
                 pinyin_model.makeLexiconGraph();
 
                 bgWorker.ReportProgress(2);
-                pinyin_model.makeSLMGraph((int)numSolution.Value);
+                pinyin_model.makeSLMGraph((int)e.Argument);
 
                 bgWorker.ReportProgress(3);
                 sentences = pinyin_model.makeSentences();

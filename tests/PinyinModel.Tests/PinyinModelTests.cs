@@ -94,6 +94,13 @@ namespace PinyinModel
             Assert.StartsWith("exp(-", result.Items[0].SubItems[1].Text);
             Assert.Equal("wo ai bei jing tian an men", result.Items[0].SubItems[2].Text);
             form.Dispose();
+            form = ShowMain();
+            Field<NumericUpDown>(form, "numSolution").Value = 20;
+            Field<TextBox>(form, "textBoxPinyin").Text = "jintiantianqihenhao";
+            Field<Button>(form, "buttonProcess").PerformClick();
+            Assert.Equal("完成", WaitForStatus(form, "完成"));
+            Assert.Equal("今天天氣很好", Field<ListView>(form, "listResult").Items[0].Text);
+            form.Dispose();
         }
 
         [Fact]
@@ -112,7 +119,7 @@ namespace PinyinModel
             FormMain form = ShowMain();
             Button process = Field<Button>(form, "buttonProcess");
             Field<NumericUpDown>(form, "numSolution").Value = 100;
-            Field<TextBox>(form, "textBoxPinyin").Text = string.Concat(Enumerable.Repeat("woaibeijingtiananmen", 4));
+            Field<TextBox>(form, "textBoxPinyin").Text = string.Concat(Enumerable.Repeat("woaibeijingtiananmen", 100));
             process.PerformClick();
             WaitForStatus(form, "正在計算最優解");
             process.PerformClick();

@@ -10,16 +10,18 @@ namespace PinyinModel
 		class Distance
 		{
 			public Graph.Edge previous = null;
+			public Distance previous_distance = null;
 			public double distance = double.NegativeInfinity;
 
 			public Distance()
 			{
 			}
 
-			public Distance(double distance, Graph.Edge previous)
+			public Distance(double distance, Graph.Edge previous, Distance previous_distance)
 			{
 				this.distance = distance;
 				this.previous = previous;
+				this.previous_distance = previous_distance;
 			}
 		}
 
@@ -202,7 +204,7 @@ namespace PinyinModel
 
 				foreach (Distance prev_dist in vprev_data.dist)
 				{
-					Boolean added = vcur_data.dist.Add(new Distance(prev_dist.distance + edge_weight, from));
+					Boolean added = vcur_data.dist.Add(new Distance(prev_dist.distance + edge_weight, from, prev_dist));
 					if (added == false)
 					{
 						break;
@@ -223,17 +225,17 @@ namespace PinyinModel
 			}
 		}
 		
-		private void MakeSentence(Vertex vcur, double new_probability)
+		private void MakeSentence(Vertex vcur, IEnumerable<Distance> dist_set, double new_probability)
 		{
 			phrase_seq.AddFirst(vcur.data as VertexData);
 
-			foreach (Distance e in (vcur.data as VertexData).dist)
+			foreach (Distance e in dist_set)
 			{
 				Edge edge_prev = e.previous;
 
 				if (edge_prev != null)
 				{
-					MakeSentence(edge_prev.from, new_probability + (edge_prev.data as EdgeData).weight);
+					MakeSentence(edge_prev.from, new Distance[] { e.previous_distance }, new_probability + (edge_prev.data as EdgeData).weight);
 				}
 				else
 				{
@@ -271,11 +273,11 @@ namespace PinyinModel
 		{
 			VertexData start_data = this.vertex[0].data as VertexData;
 			start_data.calculated = true;
-			start_data.dist.Add(new Distance(0, null));
+			start_data.dist.Add(new Distance(0, null, null));
 
 			this.CalculatePath(this.vertex[this.vertex_count - 1]);
 
-			this.MakeSentence(this.vertex[this.vertex_count - 1], 0);
+			this.MakeSentence(this.vertex[this.vertex_count - 1], (this.vertex[this.vertex_count - 1].data as VertexData).dist, 0);
 
 			sentences.Sort(SolutionCompare);
 
