@@ -84,8 +84,7 @@ namespace PinyinModel
             }
             catch (Exception exception)
             {
-                string exp = exception.Message;
-                switch (exp)
+                switch (exception.Message)
                 {
                     case "InvalidSyllable":
                         bgWorker.ReportProgress(4);

@@ -255,10 +255,8 @@ namespace PinyinModel
 						}
 					}
 
-					String sentence = phrase_string.ToString();
-
 					Solution solution = new Solution();
-					solution.sentence = sentence;
+					solution.sentence = phrase_string.ToString();
 					solution.probability = new_probability;
 					solution.pinyin = pinyin_seq.ToArray();
 

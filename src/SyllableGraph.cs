@@ -55,7 +55,7 @@ namespace PinyinModel
                     if (valid_syllables.IsValidSyllable(s))
                     {
                         Edge e = AddEdge(vertex[start_pos], vertex[start_pos + length]);
-                        e.data = new string(s.ToCharArray());
+                        e.data = s;
                     }
                 }
             }
