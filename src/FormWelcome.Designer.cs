@@ -33,7 +33,7 @@ namespace PinyinModel
             this.labelTitle = new System.Windows.Forms.Label();
             this.labelStatus = new System.Windows.Forms.Label();
             this.initializer = new System.ComponentModel.BackgroundWorker();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelAuthor = new System.Windows.Forms.Label();
             this.linkLabelURL = new System.Windows.Forms.LinkLabel();
             ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).BeginInit();
             this.SuspendLayout();
@@ -72,14 +72,14 @@ namespace PinyinModel
             this.initializer.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.initializer_RunWorkerCompleted);
             this.initializer.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.initializer_ProgressChanged);
             // 
-            // label1
+            // labelAuthor
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(317, 217);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(71, 12);
-            this.label1.TabIndex = 16;
-            this.label1.Text = "作者 AlneVik";
+            this.labelAuthor.AutoSize = true;
+            this.labelAuthor.Location = new System.Drawing.Point(317, 217);
+            this.labelAuthor.Name = "labelAuthor";
+            this.labelAuthor.Size = new System.Drawing.Size(71, 12);
+            this.labelAuthor.TabIndex = 16;
+            this.labelAuthor.Text = "作者 AlneVik";
             // 
             // linkLabelURL
             // 
@@ -98,7 +98,7 @@ namespace PinyinModel
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(400, 270);
             this.Controls.Add(this.linkLabelURL);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labelAuthor);
             this.Controls.Add(this.labelStatus);
             this.Controls.Add(this.labelTitle);
             this.Controls.Add(this.logoPictureBox);
@@ -118,7 +118,7 @@ namespace PinyinModel
         private System.Windows.Forms.Label labelTitle;
         private System.Windows.Forms.Label labelStatus;
         private System.ComponentModel.BackgroundWorker initializer;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelAuthor;
         private System.Windows.Forms.LinkLabel linkLabelURL;
     }
 }
